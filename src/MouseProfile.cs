@@ -102,10 +102,11 @@ namespace Ixtelin.Synapse3.Model
             try
             {
                 // The path is built from the executing assembly's file location: combining it with
-                // two parent steps goes up to the folder above the assembly's own folder. For
-                // example, C:\App\bin\Model.dll becomes C:\App, and the trailing backslash is
-                // trimmed before the file name is added.
-                var path = Path.GetFullPath(Path.Combine(Assembly.GetExecutingAssembly().Location, @"..\..\")).TrimEnd('\\');
+                // two parent steps, given as separate parts so that they hold on every system, goes
+                // up to the folder above the assembly's own folder. For example,
+                // C:\App\bin\Model.dll becomes C:\App; a trailing backslash is trimmed before the
+                // file name is added.
+                var path = Path.GetFullPath(Path.Combine(Assembly.GetExecutingAssembly().Location, "..", "..")).TrimEnd('\\');
                 // A forward slash is appended after trimming, so the result has exactly one
                 // separator before the file name; Windows file APIs accept either separator.
                 path = path + "/ButtonAssignmentList.txt";

@@ -1,13 +1,59 @@
 namespace Ixtelin.Synapse3.Model.Tests
 {
+    using System.IO;
     using Ixtelin.Synapse3.Common;
     using Xunit;
 
     /// <summary>
-    /// Tests of a profile's translated name.
+    /// Tests of a profile's button assignments and translated name.
     /// </summary>
     public class MouseProfileTests
     {
+        /// <summary>
+        /// Creates a profile while the button assignment file holds the given text, then puts back what was there.
+        /// </summary>
+        /// <param name="text">The file's text.</param>
+        /// <returns>The <see cref="MouseProfile"/>.</returns>
+        private static MouseProfile CreateWithButtonFile(string text)
+        {
+            var path = Path.Combine(Path.GetDirectoryName(typeof(MouseProfile).Assembly.Location), "..", "ButtonAssignmentList.txt");
+            var saved = File.Exists(path) ? File.ReadAllText(path) : null;
+            try
+            {
+                File.WriteAllText(path, text);
+                return new MouseProfile();
+            }
+            finally
+            {
+                if (saved == null)
+                {
+                    File.Delete(path);
+                }
+                else
+                {
+                    File.WriteAllText(path, saved);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A profile reads its button groups from the folder above the assembly's folder.
+        /// </summary>
+        [Fact]
+        public void ProfileReadsButtonGroupsFromFolderAboveAssembly()
+        {
+            Assert.Equal(2, CreateWithButtonFile("[{}, {}]").GetSetButtonGroup.Count);
+        }
+
+        /// <summary>
+        /// A malformed button file leaves the list empty.
+        /// </summary>
+        [Fact]
+        public void MalformedButtonFileLeavesListEmpty()
+        {
+            Assert.Empty(CreateWithButtonFile("[{").GetSetButtonGroup);
+        }
+
         /// <summary>
         /// The translated name comes from the dictionary of the current culture; no language key changes nothing.
         /// </summary>
