@@ -208,10 +208,10 @@ namespace Ixtelin.Synapse3.Model
                 if (this.objProfile != value)
                 {
                     var oldValue = this.objProfile;
-                    // The name cached here comes from the outgoing profile, not the incoming one,
-                    // and is written straight to the field, so no ProfileNameLocal notification is
-                    // raised. The line throws if the current profile is null.
-                    this.profileNameLocal = this.objProfile.Name;
+                    // The name cached here comes from the incoming profile and is written straight
+                    // to the field, so no ProfileNameLocal notification is raised. The line throws
+                    // if the new profile is null.
+                    this.profileNameLocal = value.Name;
                     this.objProfile = value;
                     this.OnPropertyChanged("DeviceProfile", oldValue, value);
                 }

@@ -1,11 +1,12 @@
 namespace Ixtelin.Synapse3.Model.Tests
 {
     using System.IO;
+    using Contract.Common;
     using Ixtelin.Synapse3.Common;
     using Xunit;
 
     /// <summary>
-    /// Tests of a profile's button assignments and translated name.
+    /// Tests of a profile's button assignments, device profile and translated name.
     /// </summary>
     public class MouseProfileTests
     {
@@ -52,6 +53,24 @@ namespace Ixtelin.Synapse3.Model.Tests
         public void MalformedButtonFileLeavesListEmpty()
         {
             Assert.Empty(CreateWithButtonFile("[{").GetSetButtonGroup);
+        }
+
+        /// <summary>
+        /// A device profile gives the profile its name.
+        /// </summary>
+        [Fact]
+        public void DeviceProfileGivesItsNameToProfile()
+        {
+            var profile = new MouseProfile();
+            var fps = new Profile { Name = "FPS" };
+            var moba = new Profile { Name = "MOBA" };
+            profile.DeviceProfile = fps;
+            var changes = MouseModelTests.Listen(profile);
+
+            profile.DeviceProfile = moba;
+
+            Assert.Equal("MOBA", profile.ProfileNameLocal);
+            MouseModelTests.AssertChange(Assert.Single(changes), "DeviceProfile", fps, moba);
         }
 
         /// <summary>
