@@ -208,10 +208,10 @@ namespace Ixtelin.Synapse3.Model
                 if (this.objProfile != value)
                 {
                     var oldValue = this.objProfile;
-                    // The name cached here comes from the incoming profile and is written straight
-                    // to the field, so no ProfileNameLocal notification is raised. The line throws
-                    // if the new profile is null.
-                    this.profileNameLocal = value.Name;
+                    // The name cached here comes from the incoming profile and goes through its
+                    // property, so a changed name raises a ProfileNameLocal notification. The line
+                    // throws if the new profile is null.
+                    this.ProfileNameLocal = value.Name;
                     this.objProfile = value;
                     this.OnPropertyChanged("DeviceProfile", oldValue, value);
                 }

@@ -56,7 +56,7 @@ namespace Ixtelin.Synapse3.Model.Tests
         }
 
         /// <summary>
-        /// A device profile gives the profile its name.
+        /// A device profile gives the profile its name and tells the change.
         /// </summary>
         [Fact]
         public void DeviceProfileGivesItsNameToProfile()
@@ -70,7 +70,9 @@ namespace Ixtelin.Synapse3.Model.Tests
             profile.DeviceProfile = moba;
 
             Assert.Equal("MOBA", profile.ProfileNameLocal);
-            MouseModelTests.AssertChange(Assert.Single(changes), "DeviceProfile", fps, moba);
+            Assert.Equal(2, changes.Count);
+            MouseModelTests.AssertChange(changes[0], "ProfileNameLocal", "FPS", "MOBA");
+            MouseModelTests.AssertChange(changes[1], "DeviceProfile", fps, moba);
         }
 
         /// <summary>
