@@ -367,7 +367,7 @@ namespace Ixtelin.Synapse3.Model
 
             set
             {
-                // MouseProfile does not override equality in the shown code, so selection changes
+                // MouseProfile does not override equality, so selection changes
                 // are detected by reference; a different instance holding the same data still
                 // counts as a new selection.
                 if (this.selectedProfile != value)
